@@ -1,0 +1,6 @@
+namespace Sellerix.Notification.Common.Types
+{
+    public enum TaskStatusType
+    {
+    }
+}
